@@ -312,18 +312,18 @@ public class GameControl : MonoBehaviour
     //simpan inputan Gender toggle
     public void simpanUserGenderTg_Lk(bool boolGender)
     {
-        // Each gender toggle sets its own flag to true and the other flag from the toggle value,
-        // so the result screens read these two booleans, not the Gender int.
-        perempuan = boolGender;
+        // Each gender toggle sets its own flag to true and the other flag to the opposite of the
+        // toggle value, so the result screens read these two booleans, not the Gender int.
+        perempuan = !boolGender;
         laki = true;
         statusGender = true;
         Debug.Log("laki " + laki + " dan perempuan " + perempuan + " dan status Gender " + statusGender);
     }
     public void simpanUserGenderTg_P(bool boolGender)
     {
-        // Mirror of the male toggle handler: this sets perempuan and takes laki from the toggle
-        // value.
-        laki = boolGender;
+        // Mirror of the male toggle handler: this sets perempuan and takes laki from the opposite
+        // of the toggle value.
+        laki = !boolGender;
         perempuan = true;
         statusGender = true;
         Debug.Log("laki " + laki + " dan perempuan " + perempuan + " dan status Gender " + statusGender);
@@ -474,11 +474,12 @@ public class GameControl : MonoBehaviour
             txtKomenPemeran.text = string.Empty;
             txtUraianPemeran.text = string.Empty;
             break;
-            // Question 4 clears only the name fields of the shared role panel, not its comment and
-            // description.
+            // Question 4 shares the role panel with question 3 and clears the same texts.
             case 4 : 
             txtNamaJawabanPemeran.text = string.Empty;
             txtNamaUserPemeran.text = string.Empty;
+            txtKomenPemeran.text = string.Empty;
+            txtUraianPemeran.text = string.Empty;
             break;
             case 5 :  
             txtNamaJawabanProfesi.text = string.Empty;

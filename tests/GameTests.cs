@@ -60,4 +60,43 @@ public class GameTests
         Assert.Equal(revealed.OrderBy(count => count), revealed);
         Assert.Equal("TES MIRIP ARTIS", Label("txtJudul"));
     }
+
+    static readonly string[] men = {
+        "IQBAAL CJR", "JOE TASLIM", "PANDJI PRAGIWAKSONO", "RADITYA DIKA", "RAFFI AHMAD", "RHOMA IRAMA",
+        "SAMMY SIMMORANGKIR", "STEFAN WILLIAM", "AFGAN SYAHREZA", "ALIANDO SYARIEF", "ANDRE TAULANY",
+        "ARIEL NOAH", "BASTIAN STEEL", "ARI WIBOWO", "GILANG DIRGA", "IKO UWAIS", "VERRELL BRAMASTA" };
+
+    static readonly string[] women = {
+        "SYAHRINI", "ISYANA SARASVATI", "JULIE ESTELLE ", "LUNA MAYA", "NAGITA SLAVINA", "NIKITA MIRZANI",
+        "NIKITA WILLY", "OLIVIA JENSEN", "PEVITA PEARCE", "PRILLY LATUCONSINA", "RAISA ANDRIANA", "RALINE SHAH",
+        "ROSSA", "ARIEL TATUM", "AYU TINGTING", "CITA CITATA", "ACHA SEPTRIASA" };
+
+    [Theory]
+    [InlineData("simpanUserGenderTg_Lk", true)]
+    [InlineData("simpanUserGenderTg_P", false)]
+    public void LookAlikeIsOfTheUsersGenderAndDreamMatchOfTheOther(string toggle, bool male)
+    {
+        Run("GameControl simpanUserName Budi");
+        Run("GameControl " + toggle + " true");
+        Run("GameControl pilihPertanyaan 1");
+        Run("GameControl scanStart");
+        Run("GameControl pilihPertanyaan 2");
+        Run("GameControl scanStart");
+        Assert.Contains(Label("TextNamaJawaban"), male ? men : women);
+        Assert.Contains(Label("TextNamaJawabanJodoh"), male ? women : men);
+    }
+
+    [Fact]
+    public void GoingBackFromQuestionFourClearsTheRoleTexts()
+    {
+        Run("GameControl simpanUserName Budi");
+        Run("GameControl pilihPertanyaan 4");
+        Run("GameControl scanStart");
+        Run("pnlHasilPemeranFilm komenHasilPemeran");
+        Run("pnlHasilPemeranFilm uraianHasilPemeran");
+        Assert.NotEqual("", Label("hasilKomenPemeran"));
+        Run("GameControl hasilKeluar");
+        Assert.Equal("", Label("hasilKomenPemeran"));
+        Assert.Equal("", Label("hasilUraianPemeran"));
+    }
 }
