@@ -103,11 +103,11 @@ namespace UnityEngine
         }
 
         /// <summary>Calls a method of any visibility by name, as the engine sends its messages.</summary>
-        internal static object Call(Component target, string method, params object[] args)
+        internal static object Call(Component target, string method)
         {
             MethodInfo m = target.GetType().GetMethod(method, Any);
             object result = null;
-            if (m != null) Guard(target, () => result = m.Invoke(target, m.GetParameters().Length == 0 ? null : args));
+            if (m != null) Guard(target, () => result = m.Invoke(target, null));
             return result;
         }
 
