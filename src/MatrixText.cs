@@ -118,9 +118,12 @@ public class MatrixText : MonoBehaviour {
         ORIGINAL_TEXT = MultiStrings [MultiStrings.Length - 1];
 
         сharIndex = ORIGINAL_TEXT.Length - 1;
+
+        time = 0;
     }
 
     void NewLineCheck (string S) {
+        StopAllCoroutines ();
         if (S.Contains ("\n")) {
             StartCoroutine (MakeRandomTextWithNewLine (S, MakeList (S)));
         } else {

@@ -102,10 +102,12 @@ public class MtTextJodoh : MonoBehaviour {
         start = true;
         ORIGINAL_TEXT = MultiStrings[MultiStrings.Length - 1];
         сharIndex = ORIGINAL_TEXT.Length - 1;
+        time = 0;
     }
 
     void NewLineCheck(string S)
     {
+        StopAllCoroutines();
         if (S.Contains("\n"))
         {
             StartCoroutine(MakeRandomTextWithNewLine(S, MakeList(S)));

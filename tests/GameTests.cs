@@ -365,6 +365,31 @@ public class GameTests
         Assert.Equal("TES\nMIRIP", Label(label));
     }
 
+    [Theory]
+    [InlineData("judulApp", "LastString", "txtJudul", "TES MIRIP ARTIS")]
+    [InlineData("GameControl", "analisaScan", "textStatusScan", "ANALISA...")]
+    [InlineData("pnlHasilJodoh", "analisaScan", "textStatusScan", "ANALISA...")]
+    [InlineData("pnlHasilPemeranFilm", "analisaScan", "textStatusScan", "ANALISA...")]
+    [InlineData("pnlHasilProfesi", "judulHasilProfesi", "TextJudulProfesi", "APA PEKERJAANMU DI DUNIA FILM?")]
+    [InlineData("pnlHasilFtv", "judulHasilFtv", "TextJudulFtv", "JUDUL FTV COCOK YANG KAMU PERANKAN?")]
+    public void TextCalledAgainWhileAStepWaitsSettlesAsIfCalledOnce(string typer, string method, string label, string expected)
+    {
+        GameObject text = GameObject.Find(typer);
+        int Settle()
+        {
+            int frames = 0;
+            do { Engine.Step(); frames++; } while (Label(label) != expected && frames < 1000);
+            return frames;
+        }
+        text.SendMessage(method);
+        int once = Settle();
+        Engine.RunUntilIdle();
+        text.SendMessage(method);
+        Engine.Step();
+        text.SendMessage(method);
+        Assert.Equal(once, Settle());
+    }
+
     [Fact]
     public void SkipTypewriterJumpsToTheEnd()
     {

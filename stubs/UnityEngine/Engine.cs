@@ -81,6 +81,11 @@ namespace UnityEngine
 
         static bool Busy => routines.Count > 0 || pendingScene != null;
 
+        internal static void StopRoutines(MonoBehaviour owner)
+        {
+            routines.RemoveAll(r => r.owner == owner);
+        }
+
         internal static void StartRoutine(MonoBehaviour owner, IEnumerator body)
         {
             Routine r = new Routine { owner = owner, body = body, frame = frame };
@@ -142,6 +147,12 @@ namespace UnityEngine
         public void StartCoroutine(string methodName)
         {
             Engine.StartRoutine(this, (IEnumerator)Engine.Call(this, methodName));
+        }
+
+        /// <summary>Stops the coroutines of this behaviour only.</summary>
+        public void StopAllCoroutines()
+        {
+            Engine.StopRoutines(this);
         }
     }
 
