@@ -312,19 +312,19 @@ public class GameControl : MonoBehaviour
     //simpan inputan Gender toggle
     public void simpanUserGenderTg_Lk(bool boolGender)
     {
-        // Each gender toggle sets its own flag to true and the other flag to the opposite of the
-        // toggle value, so the result screens read these two booleans, not the Gender int.
+        // Each gender toggle sets its own flag from the toggle value and the other flag to its
+        // opposite, so the result screens read these two booleans, not the Gender int.
         perempuan = !boolGender;
-        laki = true;
+        laki = boolGender;
         statusGender = true;
         Debug.Log("laki " + laki + " dan perempuan " + perempuan + " dan status Gender " + statusGender);
     }
     public void simpanUserGenderTg_P(bool boolGender)
     {
-        // Mirror of the male toggle handler: this sets perempuan and takes laki from the opposite
-        // of the toggle value.
+        // Mirror of the male toggle handler: this sets perempuan from the toggle value and laki
+        // from its opposite.
         laki = !boolGender;
-        perempuan = true;
+        perempuan = boolGender;
         statusGender = true;
         Debug.Log("laki " + laki + " dan perempuan " + perempuan + " dan status Gender " + statusGender);
     }

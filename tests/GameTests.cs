@@ -103,12 +103,13 @@ public class GameTests
         "ROSSA", "ARIEL TATUM", "AYU TINGTING", "CITA CITATA", "ACHA SEPTRIASA" };
 
     [Theory]
-    [InlineData("simpanUserGenderTg_Lk", true)]
-    [InlineData("simpanUserGenderTg_P", false)]
-    public void LookAlikeIsOfTheUsersGenderAndDreamMatchOfTheOther(string toggle, bool male)
+    [InlineData("simpanUserGenderTg_Lk", "simpanUserGenderTg_P", true)]
+    [InlineData("simpanUserGenderTg_P", "simpanUserGenderTg_Lk", false)]
+    public void LookAlikeIsOfTheUsersGenderAndDreamMatchOfTheOther(string toggle, string other, bool male)
     {
         Run("GameControl simpanUserName Budi");
         Run("GameControl " + toggle + " true");
+        Run("GameControl " + other + " false");
         Run("GameControl pilihPertanyaan 1");
         Run("GameControl scanStart");
         Run("GameControl pilihPertanyaan 2");
