@@ -38,7 +38,7 @@ public class MtTextDialog : MonoBehaviour {
     /// Slots: 0 user name, 1 question, 2-4 scan statuses, 5 comment, 6 description, 7 percentage, 8
     /// ready status, 9 result heading.
     /// </summary>
-    string[] MultiStrings = new string[10];
+    string[] MultiStrings = Enumerable.Repeat (string.Empty, 10).ToArray ();
    
     string stringa, stringb, stringc;
 

@@ -37,7 +37,7 @@ public class MtTextFtv : MonoBehaviour {
 
     GameControl gcTextScript;
 
-    string[] MultiStrings = new string[10];
+    string[] MultiStrings = Enumerable.Repeat (string.Empty, 10).ToArray ();
    
     public enum RandomCharsType {
         LowerCase,

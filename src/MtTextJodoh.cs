@@ -33,7 +33,7 @@ public class MtTextJodoh : MonoBehaviour {
     /// Slots hold the user name, the question, three status lines, comment, description, score, the
     /// ready line and the title; Start fills only 1 to 4.
     /// </summary>
-    private string[] MultiStrings = new string[10];
+    private string[] MultiStrings = Enumerable.Repeat(String.Empty, 10).ToArray();
     private static System.Random random = new System.Random();
     private static string lowerCase = "abcdefghijklmnopqrstuvwxyz";
     private static string upperCase = "ABCDEFGHIJKLMNOPQRSTUVWXYZ";
@@ -57,8 +57,8 @@ public class MtTextJodoh : MonoBehaviour {
 
 
         textGO = GameObject.Find("NamaUserScan");
-        // Slot 0 is still null here, so the loop must not start before namaScan or another setter
-        // has run.
+        // Slot 0 is still empty here, so nothing is typed before namaScan or another setter has
+        // run.
         ORIGINAL_TEXT = MultiStrings[0];
         textGO.GetComponent<Text>().text = String.Empty;
     }

@@ -30,7 +30,7 @@ public class MtTextPemeran : MonoBehaviour {
     /// <summary>
     /// Slot 5 here holds the film title instead of a comment.
     /// </summary>
-    private string[] MultiStrings = new string[10];
+    private string[] MultiStrings = Enumerable.Repeat(String.Empty, 10).ToArray();
     private static System.Random random = new System.Random();
     private static string lowerCase = "abcdefghijklmnopqrstuvwxyz";
     private static string upperCase = "ABCDEFGHIJKLMNOPQRSTUVWXYZ";
@@ -53,7 +53,7 @@ public class MtTextPemeran : MonoBehaviour {
 
 
         textGO = GameObject.Find("NamaUserScan");
-        // Slot 0 is null until namaScan runs, so nothing may start the loop before that.
+        // Slot 0 is empty until namaScan runs, so nothing is typed before that.
         ORIGINAL_TEXT = MultiStrings[0];
         textGO.GetComponent<Text>().text = String.Empty;
     }

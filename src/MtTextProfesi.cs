@@ -27,7 +27,7 @@ public class MtTextProfesi : MonoBehaviour {
     public enum RandomCharsType { LowerCase, UpperCase, LowerUpperCase, Digits, Symbols, All }
     public RandomCharsType Charstype;
     public int timeOut = 1;
-    private string[] MultiStrings = new string[10];
+    private string[] MultiStrings = Enumerable.Repeat(String.Empty, 10).ToArray();
     private static System.Random random = new System.Random();
     private static string lowerCase = "abcdefghijklmnopqrstuvwxyz";
     private static string upperCase = "ABCDEFGHIJKLMNOPQRSTUVWXYZ";
@@ -50,7 +50,7 @@ public class MtTextProfesi : MonoBehaviour {
 
 
         textGO = GameObject.Find("NamaUserScan");
-        // Slot 0 is never filled in this class, so ORIGINAL_TEXT stays null until one of the
+        // Slot 0 is never filled in this class, so ORIGINAL_TEXT stays empty until one of the
         // setters runs.
         ORIGINAL_TEXT = MultiStrings[0];
         textGO.GetComponent<Text>().text = String.Empty;

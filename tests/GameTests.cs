@@ -288,6 +288,7 @@ public class GameTests
         Typed("pnlHasilProfesi judulHasilProfesi", "TextJudulProfesi", "APA PEKERJAANMU DI DUNIA FILM?", true);
         Typed("pnlHasilProfesi uraianHasilProfesi", "hasilUraianProfesi", Game.uraian, true);
         Typed("pnlHasilProfesi nilaiHasilProfesi", "txtAngkaPersenPemeran", Game.intNilai.ToString(), false);
+        for (int slot = 0; slot < 10; slot++) Assert.DoesNotContain("error", Run("pnlHasilProfesi NextString"));
         Run("GameControl pilihPertanyaan 6");
         Run("GameControl scanStart");
         Typed("pnlHasilFtv judulHasilFtv", "TextJudulFtv", "JUDUL FTV COCOK YANG KAMU PERANKAN?", true);
