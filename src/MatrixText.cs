@@ -197,7 +197,7 @@ public class MatrixText : MonoBehaviour {
 			// Only newline positions at or after charIndex are inserted, because earlier ones are
 			// already in the revealed prefix.
 			if (сharIndex - 1 < _List [a]) {
-                _TEXT = _TEXT.Insert (_List [a], "\n");
+                _TEXT = _TEXT.Remove (_List [a], 1).Insert (_List [a], "\n");
             }
         }
 

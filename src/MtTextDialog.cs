@@ -184,7 +184,7 @@ public class MtTextDialog : MonoBehaviour {
         for (int a = 0; a < _List.Count; a++) {
 			// Puts back only the newlines that are still inside the scrambled tail.
 			if (сharIndex - 1 < _List [a]) {
-                _TEXT = _TEXT.Insert (_List [a], "\n");
+                _TEXT = _TEXT.Remove (_List [a], 1).Insert (_List [a], "\n");
             }
         }
 

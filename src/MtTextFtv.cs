@@ -179,7 +179,7 @@ public class MtTextFtv : MonoBehaviour {
         for (int a = 0; a < _List.Count; a++) {
 			// Newlines at or after charIndex fall inside the random tail, so they are put back.
 			if (сharIndex - 1 < _List [a]) {
-                _TEXT = _TEXT.Insert (_List [a], "\n");
+                _TEXT = _TEXT.Remove (_List [a], 1).Insert (_List [a], "\n");
             }
         }
 

@@ -173,11 +173,11 @@ public class MtTextJodoh : MonoBehaviour {
     {
         for (int i = 0; i < _List.Count; i++)
         {
-            // Only newlines at or after the revealed part are inserted; earlier ones already come
-            // from the original prefix. The positions in the list are ascending and match the
-            // original string.
+            // Only newlines at or after the revealed part are put back, each in place of the
+            // scrambled character at its position; earlier ones already come from the original
+            // prefix.
             if (сharIndex - 1 < _List[i])
-                _TEXT = _TEXT.Insert(_List[i], "\n");
+                _TEXT = _TEXT.Remove(_List[i], 1).Insert(_List[i], "\n");
         }
         return _TEXT;
     }

@@ -159,10 +159,10 @@ public class MtTextPemeran : MonoBehaviour {
     {
         for (int i = 0; i < _List.Count; i++)
         {
-            // Positions come in ascending order from MakeList, so every insert lands where the
-            // original had its newline.
+            // Each newline takes the place of the scrambled character at its position, so it lands
+            // where the original had it.
             if (сharIndex - 1 < _List[i])
-                _TEXT = _TEXT.Insert(_List[i], "\n");
+                _TEXT = _TEXT.Remove(_List[i], 1).Insert(_List[i], "\n");
         }
         return _TEXT;
     }

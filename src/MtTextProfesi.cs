@@ -155,7 +155,7 @@ public class MtTextProfesi : MonoBehaviour {
         {
             // A newline is inserted only when its position has not been revealed yet.
             if (сharIndex - 1 < _List[i])
-                _TEXT = _TEXT.Insert(_List[i], "\n");
+                _TEXT = _TEXT.Remove(_List[i], 1).Insert(_List[i], "\n");
         }
         return _TEXT;
     }
