@@ -859,7 +859,8 @@ public class GameControl : MonoBehaviour
     public void randomHasilPemeran()
     {
         // random text dasar
-        idJawaban = Random.Range(1, 6);
+        // 1 to 10 for a woman and 1 to 9 for a man, one for each role case below.
+        idJawaban = Random.Range(1, perempuan ? 11 : 10);
         idKomen = Random.Range(0, 4);
         idUraian = Random.Range(0, 4);
         intNilai = Random.Range(70, 99);
