@@ -246,8 +246,10 @@ public class GameControl : MonoBehaviour
     {
         // buka gambar
         AndroidPicker.BrowseImage(true, 10, 10);
-        // Handlers are added on every button press and never removed here, so each press adds one
-        // more subscription to the picker events.
+        // Handlers are removed before they are added, so repeated presses keep one subscription
+        // to the picker events.
+        PickerEventListener.onImageSelect -= OnImageSelect;
+        PickerEventListener.onImageLoad -= OnImageLoad;
         PickerEventListener.onImageSelect += OnImageSelect;
         PickerEventListener.onImageLoad += OnImageLoad;
     }
