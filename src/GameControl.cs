@@ -548,6 +548,7 @@ public class GameControl : MonoBehaviour
         screenImage.Apply();
         //Convert to png
         byte[] imageBytes = screenImage.EncodeToPNG();
+        Destroy(screenImage);
 
         //Save image to local disk
         System.IO.Directory.CreateDirectory(Application.persistentDataPath + "/GameOverScreenShot");

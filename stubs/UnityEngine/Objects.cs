@@ -15,6 +15,11 @@ namespace UnityEngine
         {
             return GameObject.scene.Where(g => g.active).SelectMany(g => g.components.OfType<T>()).ToArray();
         }
+
+        /// <summary>Nothing here holds engine memory; the garbage collector frees a destroyed texture.</summary>
+        public static void Destroy(Object obj)
+        {
+        }
     }
 
     public class GameObject : Object
