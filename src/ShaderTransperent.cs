@@ -13,8 +13,9 @@ public class ShaderTransperent : MonoBehaviour {
         aio = GameObject.Find("goku");
 
         Texture2D Tex = new Texture2D (512, 512, TextureFormat.ARGB32, false);
-         // The texture made on the line above is replaced at once; if nothing is found at this
-         // path, Tex becomes null.
+         // The texture made on the line above is destroyed and replaced at once; if nothing is
+         // found at this path, Tex becomes null.
+         Destroy (Tex);
          Tex = Resources.Load("img/ttr/cub/tpr2") as Texture2D;
 
           // Reading material creates an instance for this renderer, so other users of the shared
