@@ -22,7 +22,7 @@ public class MatrixText : MonoBehaviour {
     /// Count of characters already revealed. It runs from 0 to ORIGINAL_TEXT.Length + 1, and the
     /// last value stops the loop.
     /// </summary>
-    int сharIndex;
+    int charIndex;
 
     int index_of_string;
 
@@ -83,7 +83,7 @@ public class MatrixText : MonoBehaviour {
     public void StartTypewriter() {
         start = true;
 
-        сharIndex = 0;
+        charIndex = 0;
 
         time = 0;
     }
@@ -92,13 +92,13 @@ public class MatrixText : MonoBehaviour {
     /// Jumps to one character before the end, so one more step still runs.
     /// </summary>
     public void SkipTypewriter() {
-        сharIndex = ORIGINAL_TEXT.Length - 1;
+        charIndex = ORIGINAL_TEXT.Length - 1;
     }
 
     public void NextString() {
         start = true;
 
-        сharIndex = 0;
+        charIndex = 0;
 
         time = 0;
 
@@ -117,7 +117,7 @@ public class MatrixText : MonoBehaviour {
 
         ORIGINAL_TEXT = MultiStrings [MultiStrings.Length - 1];
 
-        сharIndex = ORIGINAL_TEXT.Length - 1;
+        charIndex = ORIGINAL_TEXT.Length - 1;
 
         time = 0;
     }
@@ -138,14 +138,14 @@ public class MatrixText : MonoBehaviour {
     /// </summary>
     IEnumerator MakeRandomText(string ORIGINAL) {
         start = false;
-        if (сharIndex != ORIGINAL.Length + 1) {
+        if (charIndex != ORIGINAL.Length + 1) {
 
             string chars = GetCharsType (Charstype);
 
             var randomString = new string (Enumerable.Repeat (chars, ORIGINAL.Length).Select (s => s [random.Next (s.Length)]).ToArray ());
             
             // At charIndex == Length the random part is empty and the full text shows.
-            textGO.GetComponent<Text> ().text = ORIGINAL.Substring (0, сharIndex) + randomString.Substring (сharIndex);
+            textGO.GetComponent<Text> ().text = ORIGINAL.Substring (0, charIndex) + randomString.Substring (charIndex);
 
             time++;
             yield return new WaitForSeconds (0.05f);
@@ -160,13 +160,13 @@ public class MatrixText : MonoBehaviour {
     /// </summary>
     IEnumerator MakeRandomTextWithNewLine(string ORIGINAL, List<int> List) {
         start = false;
-        if(сharIndex != ORIGINAL.Length + 1) {
+        if(charIndex != ORIGINAL.Length + 1) {
 
             string chars = GetCharsType (Charstype);
 
             var randomString = new string (Enumerable.Repeat (chars, ORIGINAL.Length).Select (s => s [random.Next (s.Length)]).ToArray ());
 
-            string TEXT = ORIGINAL.Substring (0, сharIndex) + randomString.Substring (сharIndex);
+            string TEXT = ORIGINAL.Substring (0, charIndex) + randomString.Substring (charIndex);
             // The random tail covers the places where the original newlines were, so newlines not
             // yet revealed are put back.
             TEXT = InsertNewLine (TEXT, List);
@@ -196,7 +196,7 @@ public class MatrixText : MonoBehaviour {
         for (int a = 0; a < _List.Count; a++) {
 			// Only newline positions at or after charIndex are inserted, because earlier ones are
 			// already in the revealed prefix.
-			if (сharIndex - 1 < _List [a]) {
+			if (charIndex - 1 < _List [a]) {
                 _TEXT = _TEXT.Remove (_List [a], 1).Insert (_List [a], "\n");
             }
         }
@@ -230,7 +230,7 @@ public class MatrixText : MonoBehaviour {
         // timeOut after timeOut steps.
         if (time == timeOut) {
             time = 0;
-            сharIndex++;
+            charIndex++;
         }
     }
         

@@ -18,7 +18,7 @@ public class MtTextDialog : MonoBehaviour {
 
     float time;
 
-    int сharIndex;
+    int charIndex;
 
     int index_of_string;
 
@@ -81,19 +81,19 @@ public class MtTextDialog : MonoBehaviour {
     public void StartTypewriter() {
         start = true;
 
-        сharIndex = 0;
+        charIndex = 0;
 
         time = 0;
     }
 
     public void SkipTypewriter() {
-        сharIndex = ORIGINAL_TEXT.Length - 1;
+        charIndex = ORIGINAL_TEXT.Length - 1;
     }
 
     public void NextString() {
         start = true;
 
-        сharIndex = 0;
+        charIndex = 0;
 
         time = 0;
 
@@ -113,7 +113,7 @@ public class MtTextDialog : MonoBehaviour {
 
         ORIGINAL_TEXT = MultiStrings [MultiStrings.Length - 1];
 
-        сharIndex = ORIGINAL_TEXT.Length - 1;
+        charIndex = ORIGINAL_TEXT.Length - 1;
 
         time = 0;
     }
@@ -132,13 +132,13 @@ public class MtTextDialog : MonoBehaviour {
     /// </summary>
     IEnumerator MakeRandomText(string ORIGINAL) {
         start = false;
-        if (сharIndex != ORIGINAL.Length + 1) {
+        if (charIndex != ORIGINAL.Length + 1) {
 
             string chars = GetCharsType (Charstype);
 
             var randomString = new string (Enumerable.Repeat (chars, ORIGINAL.Length).Select (s => s [random.Next (s.Length)]).ToArray ());
             
-            textGO.GetComponent<Text> ().text = ORIGINAL.Substring (0, сharIndex) + randomString.Substring (сharIndex);
+            textGO.GetComponent<Text> ().text = ORIGINAL.Substring (0, charIndex) + randomString.Substring (charIndex);
 
             time++;
             yield return new WaitForSeconds (0.05f);
@@ -150,13 +150,13 @@ public class MtTextDialog : MonoBehaviour {
 
     IEnumerator MakeRandomTextWithNewLine(string ORIGINAL, List<int> List) {
         start = false;
-        if(сharIndex != ORIGINAL.Length + 1) {
+        if(charIndex != ORIGINAL.Length + 1) {
 
             string chars = GetCharsType (Charstype);
 
             var randomString = new string (Enumerable.Repeat (chars, ORIGINAL.Length).Select (s => s [random.Next (s.Length)]).ToArray ());
 
-            string TEXT = ORIGINAL.Substring (0, сharIndex) + randomString.Substring (сharIndex);
+            string TEXT = ORIGINAL.Substring (0, charIndex) + randomString.Substring (charIndex);
             TEXT = InsertNewLine (TEXT, List);
 
             textGO.GetComponent<Text> ().text = TEXT;
@@ -183,7 +183,7 @@ public class MtTextDialog : MonoBehaviour {
     string InsertNewLine(string _TEXT, List<int> _List) {
         for (int a = 0; a < _List.Count; a++) {
 			// Puts back only the newlines that are still inside the scrambled tail.
-			if (сharIndex - 1 < _List [a]) {
+			if (charIndex - 1 < _List [a]) {
                 _TEXT = _TEXT.Remove (_List [a], 1).Insert (_List [a], "\n");
             }
         }
@@ -214,7 +214,7 @@ public class MtTextDialog : MonoBehaviour {
     void CharIndexPlus() {
         if (time == timeOut) {
             time = 0;
-            сharIndex++;
+            charIndex++;
         }
     }
 
@@ -226,7 +226,7 @@ public class MtTextDialog : MonoBehaviour {
         textGO = GameObject.Find ("NamaUserScan");
 		MultiStrings[0] = gcTextScript.userName;
         start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
         ORIGINAL_TEXT = MultiStrings[0];
         
@@ -241,7 +241,7 @@ public class MtTextDialog : MonoBehaviour {
 
         textGO = GameObject.Find ("PertanyaanScan");
         start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
         ORIGINAL_TEXT = MultiStrings[1];
         
@@ -257,7 +257,7 @@ public class MtTextDialog : MonoBehaviour {
         GameObject.Find ("judulApp").GetComponent<AudioSource>().Play();
 
         start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
         ORIGINAL_TEXT = MultiStrings[2];
     }
@@ -268,7 +268,7 @@ public class MtTextDialog : MonoBehaviour {
         GameObject.Find ("judulApp").GetComponent<AudioSource>().Play();
 
         start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
         ORIGINAL_TEXT = MultiStrings[3];
     }
@@ -277,7 +277,7 @@ public class MtTextDialog : MonoBehaviour {
         textGO = GameObject.Find ("textStatusScan");
 
         start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
         ORIGINAL_TEXT = MultiStrings[4];
     }
@@ -292,7 +292,7 @@ public class MtTextDialog : MonoBehaviour {
         MultiStrings[5] = gcTextScript.komentar;
 
         start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
         ORIGINAL_TEXT = MultiStrings[5];
         
@@ -304,7 +304,7 @@ public class MtTextDialog : MonoBehaviour {
         textGO = GameObject.Find ("hasilUraian");
         MultiStrings[6] = gcTextScript.uraian;
         start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
         ORIGINAL_TEXT = MultiStrings[6];
         GameObject.Find ("judulApp").GetComponent<AudioSource>().Play();
@@ -319,7 +319,7 @@ public class MtTextDialog : MonoBehaviour {
         textGO = GameObject.Find ("txtAngkaPersen");
         MultiStrings[7] = gcTextScript.intNilai.ToString();
         start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
         ORIGINAL_TEXT = MultiStrings[7]; 
     }
@@ -330,7 +330,7 @@ public class MtTextDialog : MonoBehaviour {
         MultiStrings[8] = "SCANNER SIAP...";
 
         start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
         ORIGINAL_TEXT = MultiStrings[8];
     }
@@ -339,7 +339,7 @@ public class MtTextDialog : MonoBehaviour {
         textGO = GameObject.Find ("TextJudulHasil");
         MultiStrings[9] = "SIAPA ARTIS YANG MIRIP KAMU?";
         start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
         ORIGINAL_TEXT = MultiStrings[9];
         GameObject.Find ("judulApp").GetComponent<AudioSource>().Play();

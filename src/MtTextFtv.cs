@@ -18,7 +18,7 @@ public class MtTextFtv : MonoBehaviour {
 
     float time;
 
-    int сharIndex;
+    int charIndex;
 
     int index_of_string;
 
@@ -77,19 +77,19 @@ public class MtTextFtv : MonoBehaviour {
     public void StartTypewriter() {
         start = true;
 
-        сharIndex = 0;
+        charIndex = 0;
 
         time = 0;
     }
 
     public void SkipTypewriter() {
-        сharIndex = ORIGINAL_TEXT.Length - 1;
+        charIndex = ORIGINAL_TEXT.Length - 1;
     }
 
     public void NextString() {
         start = true;
 
-        сharIndex = 0;
+        charIndex = 0;
 
         time = 0;
 
@@ -108,7 +108,7 @@ public class MtTextFtv : MonoBehaviour {
 
         ORIGINAL_TEXT = MultiStrings [MultiStrings.Length - 1];
 
-        сharIndex = ORIGINAL_TEXT.Length - 1;
+        charIndex = ORIGINAL_TEXT.Length - 1;
 
         time = 0;
     }
@@ -127,13 +127,13 @@ public class MtTextFtv : MonoBehaviour {
     /// </summary>
     IEnumerator MakeRandomText(string ORIGINAL) {
         start = false;
-        if (сharIndex != ORIGINAL.Length + 1) {
+        if (charIndex != ORIGINAL.Length + 1) {
 
             string chars = GetCharsType (Charstype);
 
             var randomString = new string (Enumerable.Repeat (chars, ORIGINAL.Length).Select (s => s [random.Next (s.Length)]).ToArray ());
             
-            textGO.GetComponent<Text> ().text = ORIGINAL.Substring (0, сharIndex) + randomString.Substring (сharIndex);
+            textGO.GetComponent<Text> ().text = ORIGINAL.Substring (0, charIndex) + randomString.Substring (charIndex);
 
             time++;
             yield return new WaitForSeconds (0.05f);
@@ -145,13 +145,13 @@ public class MtTextFtv : MonoBehaviour {
 
     IEnumerator MakeRandomTextWithNewLine(string ORIGINAL, List<int> List) {
         start = false;
-        if(сharIndex != ORIGINAL.Length + 1) {
+        if(charIndex != ORIGINAL.Length + 1) {
 
             string chars = GetCharsType (Charstype);
 
             var randomString = new string (Enumerable.Repeat (chars, ORIGINAL.Length).Select (s => s [random.Next (s.Length)]).ToArray ());
 
-            string TEXT = ORIGINAL.Substring (0, сharIndex) + randomString.Substring (сharIndex);
+            string TEXT = ORIGINAL.Substring (0, charIndex) + randomString.Substring (charIndex);
             TEXT = InsertNewLine (TEXT, List);
 
             textGO.GetComponent<Text> ().text = TEXT;
@@ -178,7 +178,7 @@ public class MtTextFtv : MonoBehaviour {
     string InsertNewLine(string _TEXT, List<int> _List) {
         for (int a = 0; a < _List.Count; a++) {
 			// Newlines at or after charIndex fall inside the random tail, so they are put back.
-			if (сharIndex - 1 < _List [a]) {
+			if (charIndex - 1 < _List [a]) {
                 _TEXT = _TEXT.Remove (_List [a], 1).Insert (_List [a], "\n");
             }
         }
@@ -209,7 +209,7 @@ public class MtTextFtv : MonoBehaviour {
     void CharIndexPlus() {
         if (time == timeOut) {
             time = 0;
-            сharIndex++;
+            charIndex++;
         }
     }  
 
@@ -220,7 +220,7 @@ public class MtTextFtv : MonoBehaviour {
         textGO = GameObject.Find ("TextJudulFtv");
         MultiStrings[9] = "JUDUL FTV COCOK YANG KAMU PERANKAN?";
         start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
         ORIGINAL_TEXT = MultiStrings[9];
         GameObject.Find ("judulApp").GetComponent<AudioSource>().Play();
@@ -238,7 +238,7 @@ public class MtTextFtv : MonoBehaviour {
         textGO = GameObject.Find ("hasilUraianFtv");
         MultiStrings[6] = gcTextScript.uraian;
         start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
         ORIGINAL_TEXT = MultiStrings[6];
         GameObject.Find ("judulApp").GetComponent<AudioSource>().Play();
@@ -252,7 +252,7 @@ public class MtTextFtv : MonoBehaviour {
         textGO = GameObject.Find ("txtAngkaPersenFtv");
         MultiStrings[7] = gcTextScript.intNilai.ToString();
         start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
         ORIGINAL_TEXT = MultiStrings[7]; 
     }

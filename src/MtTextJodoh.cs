@@ -14,10 +14,7 @@ public class MtTextJodoh : MonoBehaviour {
     public bool LaunchOnStart;
     public string ORIGINAL_TEXT;
     private float time;
-    /// <summary>
-    /// The first letter of this name is not a Latin c, so the field must be typed by copying it.
-    /// </summary>
-    private int сharIndex;
+    private int charIndex;
     private int index_of_string;
     private bool start;
     private List<int> n_l_list;
@@ -76,19 +73,19 @@ public class MtTextJodoh : MonoBehaviour {
     public void StartTypewriter()
     {
         start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
     }
     public void SkipTypewriter()
     {
         // Sets the index one short of the end, so the last character is still scrambled for one
         // more step.
-        сharIndex = ORIGINAL_TEXT.Length - 1;
+        charIndex = ORIGINAL_TEXT.Length - 1;
     }
     public void NextString()
     {
         start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
         // Wraps to slot 0 after slot 9.
         if (index_of_string + 1 < MultiStrings.Length)
@@ -101,7 +98,7 @@ public class MtTextJodoh : MonoBehaviour {
     {
         start = true;
         ORIGINAL_TEXT = MultiStrings[MultiStrings.Length - 1];
-        сharIndex = ORIGINAL_TEXT.Length - 1;
+        charIndex = ORIGINAL_TEXT.Length - 1;
         time = 0;
     }
 
@@ -123,7 +120,7 @@ public class MtTextJodoh : MonoBehaviour {
         start = false;
         // The loop ends once the index reaches Length + 1; start then stays false, so Update stops
         // calling. Substring(Length + 1) would throw, and this check prevents it.
-        if(сharIndex != ORIGINAL.Length + 1)
+        if(charIndex != ORIGINAL.Length + 1)
         {
             string chars = GetCharsType(Charstype);
             // Builds a fresh random string of the same length on every step, so the unrevealed
@@ -131,7 +128,7 @@ public class MtTextJodoh : MonoBehaviour {
             string randomString = new string(Enumerable.Repeat(chars, ORIGINAL.Length)
                 .Select(s => s[random.Next(s.Length)]).ToArray());
             // Example: "ABC" with index 1 shows "A" plus two random characters.
-            textGO.GetComponent<Text>().text = ORIGINAL.Substring(0, сharIndex) + randomString.Substring(сharIndex);
+            textGO.GetComponent<Text>().text = ORIGINAL.Substring(0, charIndex) + randomString.Substring(charIndex);
             time++;
             yield return new WaitForSeconds(0.05f);
                 // The index moves only when time equals timeOut; with timeOut 1 that is every
@@ -143,12 +140,12 @@ public class MtTextJodoh : MonoBehaviour {
     private IEnumerator MakeRandomTextWithNewLine(string ORIGINAL, List<int> List)
     {
         start = false;
-        if (сharIndex != ORIGINAL.Length + 1)
+        if (charIndex != ORIGINAL.Length + 1)
         {
             string chars = GetCharsType(Charstype);
             string randomString = new string(Enumerable.Repeat(chars, ORIGINAL.Length)
                 .Select(s => s[random.Next(s.Length)]).ToArray());
-            string TEXT = ORIGINAL.Substring(0, сharIndex) + randomString.Substring(сharIndex);
+            string TEXT = ORIGINAL.Substring(0, charIndex) + randomString.Substring(charIndex);
             // Newlines in the original are kept where they are while unrevealed, since the random
             // tail does not hold them.
             TEXT = InsertNewLine(TEXT, List);
@@ -176,7 +173,7 @@ public class MtTextJodoh : MonoBehaviour {
             // Only newlines at or after the revealed part are put back, each in place of the
             // scrambled character at its position; earlier ones already come from the original
             // prefix.
-            if (сharIndex - 1 < _List[i])
+            if (charIndex - 1 < _List[i])
                 _TEXT = _TEXT.Remove(_List[i], 1).Insert(_List[i], "\n");
         }
         return _TEXT;
@@ -208,7 +205,7 @@ public class MtTextJodoh : MonoBehaviour {
         if (time == timeOut)
         {
             time = 0;
-            сharIndex++;
+            charIndex++;
         }
     }
 
@@ -218,7 +215,7 @@ public class MtTextJodoh : MonoBehaviour {
         textGO = GameObject.Find("NamaUserScan");
         MultiStrings[0] = gcTextScript.userName;
         start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
         ORIGINAL_TEXT = MultiStrings[0];
         // Plays the typing sound on judulApp together with the reveal.
@@ -229,7 +226,7 @@ public class MtTextJodoh : MonoBehaviour {
         MultiStrings[1] = PlayerPrefs.GetString("pilihPertanyaanPrefs");
         textGO = GameObject.Find("Pertanyaan");
         start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
         ORIGINAL_TEXT = MultiStrings[1];
         GameObject.Find("judulApp").GetComponent<AudioSource>().Play();
@@ -239,7 +236,7 @@ public class MtTextJodoh : MonoBehaviour {
         textGO = GameObject.Find("textStatusScan");
         GameObject.Find("judulApp").GetComponent<AudioSource>().Play();
          start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
         ORIGINAL_TEXT = MultiStrings[2];
     }
@@ -248,7 +245,7 @@ public class MtTextJodoh : MonoBehaviour {
         textGO = GameObject.Find("textStatusScan");
         GameObject.Find("judulApp").GetComponent<AudioSource>().Play();
          start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
         ORIGINAL_TEXT = MultiStrings[3];
     }
@@ -259,7 +256,7 @@ public class MtTextJodoh : MonoBehaviour {
     public void pencocokanScan() {
         textGO = GameObject.Find("textStatusScan");
          start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
         ORIGINAL_TEXT = MultiStrings[4];
     }
@@ -268,7 +265,7 @@ public class MtTextJodoh : MonoBehaviour {
         textGO = GameObject.Find("textStatusScan");
         MultiStrings[8] = "SCANNER SIAP...";
          start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
         ORIGINAL_TEXT = MultiStrings[8];
     }
@@ -279,7 +276,7 @@ public class MtTextJodoh : MonoBehaviour {
         textGO = GameObject.Find("TextJudulJodoh");
         MultiStrings[9] = "SIAPA ARTIS JODOH IMPIAN KAMU?";
          start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
         ORIGINAL_TEXT = MultiStrings[9];
         GameObject.Find("judulApp").GetComponent<AudioSource>().Play();
@@ -293,7 +290,7 @@ public class MtTextJodoh : MonoBehaviour {
         textGO = GameObject.Find("hasilKomenJodoh");
         MultiStrings[5] = gcTextScript.komentar;
          start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
         ORIGINAL_TEXT = MultiStrings[5];
         GameObject.Find("judulApp").GetComponent<AudioSource>().Play();
@@ -303,7 +300,7 @@ public class MtTextJodoh : MonoBehaviour {
         textGO = GameObject.Find("hasilUraianJodoh");
         MultiStrings[6] = gcTextScript.uraian;
          start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
         ORIGINAL_TEXT = MultiStrings[6];
         GameObject.Find("judulApp").GetComponent<AudioSource>().Play();
@@ -315,7 +312,7 @@ public class MtTextJodoh : MonoBehaviour {
         // show the bare number.
         MultiStrings[7] = gcTextScript.intNilai.ToString()+"%";
          start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
         ORIGINAL_TEXT = MultiStrings[7];
     }

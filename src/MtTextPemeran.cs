@@ -12,10 +12,7 @@ public class MtTextPemeran : MonoBehaviour {
     public bool LaunchOnStart;
     public string ORIGINAL_TEXT;
     private float time;
-    /// <summary>
-    /// The first letter of this name is not a Latin c, so the field must be typed by copying it.
-    /// </summary>
-    private int сharIndex;
+    private int charIndex;
     private int index_of_string;
     private bool start;
     private List<int> n_l_list;
@@ -69,18 +66,18 @@ public class MtTextPemeran : MonoBehaviour {
     public void StartTypewriter()
     {
         start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
     }
     public void SkipTypewriter()
     {
         // Leaves the last character scrambled for one more step.
-        сharIndex = ORIGINAL_TEXT.Length - 1;
+        charIndex = ORIGINAL_TEXT.Length - 1;
     }
     public void NextString()
     {
         start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
         if (index_of_string + 1 < MultiStrings.Length)
             index_of_string++;
@@ -92,7 +89,7 @@ public class MtTextPemeran : MonoBehaviour {
     {
         start = true;
         ORIGINAL_TEXT = MultiStrings[MultiStrings.Length - 1];
-        сharIndex = ORIGINAL_TEXT.Length - 1;
+        charIndex = ORIGINAL_TEXT.Length - 1;
         time = 0;
     }
 
@@ -114,13 +111,13 @@ public class MtTextPemeran : MonoBehaviour {
         start = false;
         // Stops once the index passes the end by one; start then stays false and Update stops
         // calling.
-        if(сharIndex != ORIGINAL.Length + 1)
+        if(charIndex != ORIGINAL.Length + 1)
         {
             string chars = GetCharsType(Charstype);
             string randomString = new string(Enumerable.Repeat(chars, ORIGINAL.Length)
                 .Select(s => s[random.Next(s.Length)]).ToArray());
             // Example: "ABC" with index 2 shows "AB" plus one random character.
-            textGO.GetComponent<Text>().text = ORIGINAL.Substring(0, сharIndex) + randomString.Substring(сharIndex);
+            textGO.GetComponent<Text>().text = ORIGINAL.Substring(0, charIndex) + randomString.Substring(charIndex);
             time++;
             yield return new WaitForSeconds(0.05f);
                 CharIndexPlus();
@@ -130,12 +127,12 @@ public class MtTextPemeran : MonoBehaviour {
     private IEnumerator MakeRandomTextWithNewLine(string ORIGINAL, List<int> List)
     {
         start = false;
-        if (сharIndex != ORIGINAL.Length + 1)
+        if (charIndex != ORIGINAL.Length + 1)
         {
             string chars = GetCharsType(Charstype);
             string randomString = new string(Enumerable.Repeat(chars, ORIGINAL.Length)
                 .Select(s => s[random.Next(s.Length)]).ToArray());
-            string TEXT = ORIGINAL.Substring(0, сharIndex) + randomString.Substring(сharIndex);
+            string TEXT = ORIGINAL.Substring(0, charIndex) + randomString.Substring(charIndex);
             // Adds back the newlines that have not been revealed, at their original positions.
             TEXT = InsertNewLine(TEXT, List);
             textGO.GetComponent<Text>().text = TEXT;
@@ -161,7 +158,7 @@ public class MtTextPemeran : MonoBehaviour {
         {
             // Each newline takes the place of the scrambled character at its position, so it lands
             // where the original had it.
-            if (сharIndex - 1 < _List[i])
+            if (charIndex - 1 < _List[i])
                 _TEXT = _TEXT.Remove(_List[i], 1).Insert(_List[i], "\n");
         }
         return _TEXT;
@@ -195,7 +192,7 @@ public class MtTextPemeran : MonoBehaviour {
         if (time == timeOut)
         {
             time = 0;
-            сharIndex++;
+            charIndex++;
         }
     }
 
@@ -205,7 +202,7 @@ public class MtTextPemeran : MonoBehaviour {
         textGO = GameObject.Find("NamaUserScan");
         MultiStrings[0] = gcTextScript.userName;
         start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
         ORIGINAL_TEXT = MultiStrings[0];
         GameObject.Find("judulApp").GetComponent<AudioSource>().Play();
@@ -215,7 +212,7 @@ public class MtTextPemeran : MonoBehaviour {
         MultiStrings[1] = PlayerPrefs.GetString("pilihPertanyaanPrefs");
         textGO = GameObject.Find("Pertanyaan");
         start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
         ORIGINAL_TEXT = MultiStrings[1];
         GameObject.Find("judulApp").GetComponent<AudioSource>().Play();
@@ -225,7 +222,7 @@ public class MtTextPemeran : MonoBehaviour {
         textGO = GameObject.Find("textStatusScan");
         GameObject.Find("judulApp").GetComponent<AudioSource>().Play();
          start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
         ORIGINAL_TEXT = MultiStrings[2];
     }
@@ -234,7 +231,7 @@ public class MtTextPemeran : MonoBehaviour {
         textGO = GameObject.Find("textStatusScan");
         GameObject.Find("judulApp").GetComponent<AudioSource>().Play();
          start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
         ORIGINAL_TEXT = MultiStrings[3];
     }
@@ -242,7 +239,7 @@ public class MtTextPemeran : MonoBehaviour {
     public void pencocokanScan() {
         textGO = GameObject.Find("textStatusScan");
          start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
         ORIGINAL_TEXT = MultiStrings[4];
     }
@@ -251,7 +248,7 @@ public class MtTextPemeran : MonoBehaviour {
         textGO = GameObject.Find("textStatusScan");
         MultiStrings[8] = "SCANNER SIAP...";
          start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
         ORIGINAL_TEXT = MultiStrings[8];
     }
@@ -262,7 +259,7 @@ public class MtTextPemeran : MonoBehaviour {
         textGO = GameObject.Find("TextJudulPemeran");
         MultiStrings[9] = "KAMU COCOK PEMERAN FILM APA?";
          start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
         ORIGINAL_TEXT = MultiStrings[9];
         GameObject.Find("judulApp").GetComponent<AudioSource>().Play();
@@ -277,7 +274,7 @@ public class MtTextPemeran : MonoBehaviour {
         // Shows the film title from GameControl in the comment field.
         MultiStrings[5] = gcTextScript.jawabanJudulFilm;
          start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
         ORIGINAL_TEXT = MultiStrings[5];
         GameObject.Find("judulApp").GetComponent<AudioSource>().Play();
@@ -287,7 +284,7 @@ public class MtTextPemeran : MonoBehaviour {
         textGO = GameObject.Find("hasilUraianPemeran");
         MultiStrings[6] = gcTextScript.uraian;
          start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
         ORIGINAL_TEXT = MultiStrings[6];
         GameObject.Find("judulApp").GetComponent<AudioSource>().Play();
@@ -298,7 +295,7 @@ public class MtTextPemeran : MonoBehaviour {
         // Shows the score with no percent sign.
         MultiStrings[7] = gcTextScript.intNilai.ToString();
          start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
         ORIGINAL_TEXT = MultiStrings[7];
     }

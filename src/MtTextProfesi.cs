@@ -12,10 +12,7 @@ public class MtTextProfesi : MonoBehaviour {
     public bool LaunchOnStart;
     public string ORIGINAL_TEXT;
     private float time;
-    /// <summary>
-    /// The first letter of this name is not a Latin c, so the field must be typed by copying it.
-    /// </summary>
-    private int сharIndex;
+    private int charIndex;
     private int index_of_string;
     private bool start;
     private List<int> n_l_list;
@@ -66,17 +63,17 @@ public class MtTextProfesi : MonoBehaviour {
     public void StartTypewriter()
     {
         start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
     }
     public void SkipTypewriter()
     {
-        сharIndex = ORIGINAL_TEXT.Length - 1;
+        charIndex = ORIGINAL_TEXT.Length - 1;
     }
     public void NextString()
     {
         start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
         if (index_of_string + 1 < MultiStrings.Length)
             index_of_string++;
@@ -88,7 +85,7 @@ public class MtTextProfesi : MonoBehaviour {
     {
         start = true;
         ORIGINAL_TEXT = MultiStrings[MultiStrings.Length - 1];
-        сharIndex = ORIGINAL_TEXT.Length - 1;
+        charIndex = ORIGINAL_TEXT.Length - 1;
         time = 0;
     }
 
@@ -109,12 +106,12 @@ public class MtTextProfesi : MonoBehaviour {
     {
         start = false;
         // Stops at Length + 1, which keeps the Substring below in range.
-        if(сharIndex != ORIGINAL.Length + 1)
+        if(charIndex != ORIGINAL.Length + 1)
         {
             string chars = GetCharsType(Charstype);
             string randomString = new string(Enumerable.Repeat(chars, ORIGINAL.Length)
                 .Select(s => s[random.Next(s.Length)]).ToArray());
-            textGO.GetComponent<Text>().text = ORIGINAL.Substring(0, сharIndex) + randomString.Substring(сharIndex);
+            textGO.GetComponent<Text>().text = ORIGINAL.Substring(0, charIndex) + randomString.Substring(charIndex);
             time++;
             yield return new WaitForSeconds(0.05f);
                 CharIndexPlus();
@@ -124,13 +121,13 @@ public class MtTextProfesi : MonoBehaviour {
     private IEnumerator MakeRandomTextWithNewLine(string ORIGINAL, List<int> List)
     {
         start = false;
-        if (сharIndex != ORIGINAL.Length + 1)
+        if (charIndex != ORIGINAL.Length + 1)
         {
             string chars = GetCharsType(Charstype);
             string randomString = new string(Enumerable.Repeat(chars, ORIGINAL.Length)
                 .Select(s => s[random.Next(s.Length)]).ToArray());
             // Example: "ABCD" with index 3 shows "ABC" plus one random character.
-            string TEXT = ORIGINAL.Substring(0, сharIndex) + randomString.Substring(сharIndex);
+            string TEXT = ORIGINAL.Substring(0, charIndex) + randomString.Substring(charIndex);
             TEXT = InsertNewLine(TEXT, List);
             textGO.GetComponent<Text>().text = TEXT;
             time++;
@@ -154,7 +151,7 @@ public class MtTextProfesi : MonoBehaviour {
         for (int i = 0; i < _List.Count; i++)
         {
             // A newline is inserted only when its position has not been revealed yet.
-            if (сharIndex - 1 < _List[i])
+            if (charIndex - 1 < _List[i])
                 _TEXT = _TEXT.Remove(_List[i], 1).Insert(_List[i], "\n");
         }
         return _TEXT;
@@ -184,7 +181,7 @@ public class MtTextProfesi : MonoBehaviour {
         if (time == timeOut)
         {
             time = 0;
-            сharIndex++;
+            charIndex++;
         }
     }
 
@@ -196,7 +193,7 @@ public class MtTextProfesi : MonoBehaviour {
         textGO = GameObject.Find("TextJudulProfesi");
         MultiStrings[9] = "APA PEKERJAANMU DI DUNIA FILM?";
          start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
         ORIGINAL_TEXT = MultiStrings[9];
         GameObject.Find("judulApp").GetComponent<AudioSource>().Play();
@@ -210,7 +207,7 @@ public class MtTextProfesi : MonoBehaviour {
         textGO = GameObject.Find("hasilUraianProfesi");
         MultiStrings[6] = gcTextScript.uraian;
          start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
         ORIGINAL_TEXT = MultiStrings[6];
         GameObject.Find("judulApp").GetComponent<AudioSource>().Play();
@@ -222,7 +219,7 @@ public class MtTextProfesi : MonoBehaviour {
         textGO = GameObject.Find("txtAngkaPersenPemeran");
         MultiStrings[7] = gcTextScript.intNilai.ToString();
          start = true;
-        сharIndex = 0;
+        charIndex = 0;
         time = 0;
         ORIGINAL_TEXT = MultiStrings[7];
     }
