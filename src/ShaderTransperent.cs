@@ -6,11 +6,11 @@ using UnityEngine;
 /// </summary>
 public class ShaderTransperent : MonoBehaviour {
 
-    GameObject aio;
+    GameObject gokuGO;
 
 	// Use this for initialization
 	void Start () {
-        aio = GameObject.Find("goku");
+        gokuGO = GameObject.Find("goku");
 
         Texture2D Tex = new Texture2D (512, 512, TextureFormat.ARGB32, false);
          // The texture made on the line above is destroyed and replaced at once; if nothing is
@@ -20,8 +20,8 @@ public class ShaderTransperent : MonoBehaviour {
 
           // Reading material creates an instance for this renderer, so other users of the shared
           // material keep their look.
-          aio.GetComponent<MeshRenderer> ().material.shader = Shader.Find("Transparent/Diffuse");
-          aio.GetComponent<Renderer> ().material.mainTexture = Tex;
+          gokuGO.GetComponent<MeshRenderer> ().material.shader = Shader.Find("Transparent/Diffuse");
+          gokuGO.GetComponent<Renderer> ().material.mainTexture = Tex;
 
 	}
 	
