@@ -1,4 +1,4 @@
-// The jobs of ../shared/jobs.md through the scene that example/ builds, sent as its users send
+// What players do in the game, through the scene that example/ builds, sent as its users send
 // them. The engine stand-in keeps its state in statics, so the tests run one at a time.
 using System;
 using System.Collections.Generic;
